@@ -4,7 +4,6 @@
 using System;
 using System.IO;
 using Graphics;
-using Kernel.Logic;
 using SmartView.CustomLogic;
 
 static class Program
@@ -13,7 +12,7 @@ static class Program
     {
         GDocument document = new GDocument(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "365b8822-4fd8-453c-8088-63ed39a99f56.xml"));
         Condition condition = new Condition();
-        ((IDocumentLogic)condition).Document = document;
+        condition.Document = document;
         condition.Startup(null);
         Console.WriteLine(condition.Func____365b8822_4fd8_453c_8088_63ed39a99f56(condition.GetTags365b8822_4fd8_453c_8088_63ed39a99f56()));
         Console.WriteLine(condition.Func____fccfd205_02a5_46fc_975b_937b8864a4fe(condition.GetTagsfccfd205_02a5_46fc_975b_937b8864a4fe()));

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Graphics;
-using Kernel.Logic;
 using Kernel.Tag;
 using LanguageEditor;
 using PHIFunctionLibrary.Libs;
@@ -21,7 +20,7 @@ namespace SmartView.CustomLogic.Tests
         public ConditionTests()
         {
             Console.SetOut(output);
-            ((IDocumentLogic)condition).Document = document;
+            condition.Document = document;
         }
 
         [Fact]
